@@ -4,6 +4,7 @@ using System;
 [Serializable]
 public partial class muzik : MonoBehaviour
 {
+    public static muzik obje;
 
     public virtual void Awake()
     {

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class basla : MonoBehaviour {
+    public GameObject ipucu;
+
+    public void ipc()
+    {
+        ipucu.SetActive(true);
+    }
+}
