@@ -25,6 +25,7 @@ public class InterstitialAd : Ad
     readonly string unitId;
     public InterstitialAd(string unitId) { this.unitId = unitId; }
     public void LoadAd(AdRequest request) => loaded = unitId;
+    public void Destroy() => loaded = null;
 }
 
 public class RewardBasedVideoAd : Ad

@@ -18,6 +18,7 @@ public class AdMobOdulluiki : MonoBehaviour
     private void RequestFull()
     {
         string fulliddd = "ca-app-pub-0000000000000000/0000000000";
+        fulladmob?.Destroy();
         fulladmob = new InterstitialAd(fulliddd);
         AdRequest request = new AdRequest.Builder().Build();
         fulladmob.LoadAd(request);
