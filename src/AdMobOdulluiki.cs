@@ -17,9 +17,9 @@ public class AdMobOdulluiki : MonoBehaviour
     }
     private void RequestFull()
     {
-        string fulliddd = "ca-app-pub-0000000000000000/0000000000";
+        string fullid = "ca-app-pub-0000000000000000/0000000000";
         fulladmob?.Destroy();
-        fulladmob = new InterstitialAd(fulliddd);
+        fulladmob = new InterstitialAd(fullid);
         AdRequest request = new AdRequest.Builder().Build();
         fulladmob.LoadAd(request);
     }
