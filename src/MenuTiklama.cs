@@ -37,7 +37,7 @@ public class MenuTiklama : MonoBehaviour {
             }
 
         }
-        YildizToplam.text = string.Empty + Mathf.Round(ToplamAktifYildiz);
+        YildizToplam.text = string.Empty + ToplamAktifYildiz;
     }
 
     public void buton1()

@@ -74,8 +74,6 @@ public static class PlayerPrefs
 
 public static class Time { public static float deltaTime; }
 
-public static class Mathf { public static float Round(float f) => MathF.Round(f); }
-
 public static class Engine
 {
     public static string[] Scenes;
